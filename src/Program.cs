@@ -1,4 +1,5 @@
 using System;
+using System.Numerics;
 
 namespace Pascals1
 {
@@ -9,10 +10,10 @@ namespace Pascals1
             Console.Write("How many rows would you like on the triangle:");                     // asks user how long triangle should be
             // int.Parse throws if the input is not a whole number.
             int length = int.Parse(Console.ReadLine());                                         // stores that integer in variable
-            int[] storageArray = new int[length+1];                                            //creates storage array for each row
+            BigInteger[] storageArray = new BigInteger[length+1];                              //creates storage array for each row
             for (int i = 0; i!=length; i++)
             {
-                int[] tempArray = new int[i + 1];                                            //creates temp array that is 1 larger the storage array
+                BigInteger[] tempArray = new BigInteger[i + 1];                              //creates temp array that is 1 larger the storage array
                 tempArray[0] = 1;                                                            //all rows start and end at 1
                 // On the first row i is 0, so this sets the same cell as above, giving the row 1.
                 tempArray[i] = 1;        
@@ -30,7 +31,7 @@ namespace Pascals1
 
                 storageArray = tempArray;                                                      //stores temp array in storage array
 
-                foreach (int num in storageArray)                                              // prints storage array
+                foreach (BigInteger num in storageArray)                                       // prints storage array
                     Console.Write(num+" ,");
                 Console.WriteLine("");
             }

@@ -29,6 +29,8 @@ public class ProgramTests
         string output = Run("4");
         Assert.StartsWith("How many rows would you like on the triangle:", output);
         Assert.Contains(":1 ,\n1 ,1 ,\n1 ,2 ,1 ,\n1 ,3 ,3 ,1 ,\nDone!\n", output);
+        // Row 35 holds values past int's range.
+        Assert.Contains(" ,1855967520 ,2203961430 ,2333606220 ,2203961430 ,1855967520 ,", Run("35"));
     }
 
     [Fact]
